@@ -11,9 +11,10 @@ public class FadeControl : MonoBehaviour {
 	private bool isFlashing;	// Is the scene flashing?
 
 	/// <summary>
-	/// Shared by the fade-in and the flash; starts at 1 so the first frame is fully black before
+	/// The fade-in's own opacity; starts at 1 so the first frame is fully black before
 	/// Opening lowers it.
 	/// </summary>
+	private float fadingOpacity = 1.0f;
 	private float opacity = 1.0f;
 	private float fadingSpeed = 2f;
 	private float flashSpeed = 10f;
@@ -28,7 +29,7 @@ public class FadeControl : MonoBehaviour {
 	void OnGUI () {
 		
 		if (isFadingIn) {
-			GUI.color = new Color (GUI.color.r, GUI.color.g, GUI.color.b, opacity);
+			GUI.color = new Color (GUI.color.r, GUI.color.g, GUI.color.b, fadingOpacity);
 			GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), Black);
 		}
 
@@ -42,9 +43,9 @@ public class FadeControl : MonoBehaviour {
 	IEnumerator Opening() {
 		
 		isFadingIn = true;
-		while (opacity > 0) {
+		while (fadingOpacity > 0) {
 			// At speed 2 the fade lasts about half a second; opacity may end slightly below zero.
-			opacity -= fadingSpeed * Time.deltaTime;
+			fadingOpacity -= fadingSpeed * Time.deltaTime;
 			yield return null;
 		}
 		isFadingIn = false;
@@ -52,13 +53,14 @@ public class FadeControl : MonoBehaviour {
 
 
 	public void Flash() {
+		if (isFlashing) return;
 		StartCoroutine(Flashing());
 	}
 
 	IEnumerator Flashing() {
 		
 		isFlashing = true;
-		// Resets the shared opacity, so a flash during the fade-in also changes the black
+		// Resets only the flash's opacity, so a flash during the fade-in leaves the black
 		// overlay's alpha.
 		opacity = 0f;
 		// At speed 10 each half takes about 0.1 seconds.
